@@ -1,7 +1,1 @@
-internal static class Program
-{
-    static void Main()
-    {
-        _SmallBasicProgram._Main();
-    }
-}
+_SmallBasicProgram._Main();
