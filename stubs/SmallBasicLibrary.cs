@@ -30,8 +30,7 @@ namespace Microsoft.SmallBasic.Library
 
     public static class Shapes
     {
-        public static Primitive AddTriangle(Primitive x1, Primitive y1, Primitive x2, Primitive y2, Primitive x3, Primitive y3) =>
-            Draw("Triangle", $"({x1},{y1}) ({x2},{y2}) ({x3},{y3})");
+        public static Primitive AddTriangle(Primitive x1, Primitive y1, Primitive x2, Primitive y2, Primitive x3, Primitive y3) => Draw("Triangle", $"({x1},{y1}) ({x2},{y2}) ({x3},{y3})");
         public static Primitive AddRectangle(Primitive width, Primitive height) => Draw("Rectangle", $"{width} by {height}");
         static Primitive Draw(string kind, string what)
         {
